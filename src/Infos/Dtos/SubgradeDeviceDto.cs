@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.Subgrade.Infos.Dtos;
+
+public class SubgradeDeviceDto : CreateSubgradeDeviceDto
+{
+    public Guid Id { get; set; }
+}

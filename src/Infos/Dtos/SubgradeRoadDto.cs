@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.Subgrade.Infos.Dtos;
+
+public class SubgradeRoadDto : CreateSubgradeRoadDto
+{
+    public Guid Id { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.Subgrade.Localization;
+
+public class SubgradeResource
+{
+}

@@ -1,0 +1,9 @@
+// Stand-in for Zalvotia.Abp.AspNetCore.Mvc.UI.Packages.Echarts: adds echarts from npm.
+using Volo.Abp.AspNetCore.Mvc.UI.Bundling;
+
+namespace Zalvotia.Abp.AspNetCore.Mvc.UI.Packages.Echarts;
+
+public class EchartsScriptContributor : BundleContributor
+{
+    public override string[] Files => ["/libs/echarts/echarts.min.js"];
+}
