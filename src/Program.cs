@@ -1,8 +1,12 @@
+using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.FileProviders;
 using Volo.Abp.AspNetCore.Mvc.UI.Theming;
 using Volo.Abp.Localization;
 using Volo.Abp.UI.Navigation;
+using Zalvotia.Ics.Subgrade.EntityFrameworkCore;
+using Zalvotia.Ics.Subgrade.Infos;
 using Zalvotia.Ics.Subgrade.Localization;
+using Zalvotia.Ics.Subgrade.Web;
 using Zalvotia.Ics.Subgrade.Web.Menus;
 
 var builder = WebApplication.CreateBuilder(args);
@@ -12,8 +16,16 @@ builder.Services.AddRazorPages()
 builder.Services.AddAbpTheming();
 builder.Services.AddAbpJsonLocalization<SubgradeResource>("Localization/Subgrade");
 builder.Services.AddSingleton<IMenuContributor, SubgradeMenuContributor>();
+builder.Services.AddAutoMapper(c => c.AddProfile<SubgradeWebAutoMapperProfile>());
+builder.Services.AddDbContext<SubgradeDbContext>((sp, o) => o.UseSqlite(sp.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
+builder.Services.AddScoped<ISubgradeDeviceAppService, SubgradeDeviceAppService>();
+builder.Services.AddScoped<ISubgradeRoadAppService, SubgradeRoadAppService>();
 
 var app = builder.Build();
+using (var scope = app.Services.CreateScope())
+{
+    scope.ServiceProvider.GetRequiredService<SubgradeDbContext>().Database.EnsureCreated();
+}
 app.UseStaticFiles();
 // ABP serves the scripts and styles that live beside the pages and widgets.
 foreach (var folder in new[] { "Components", "Pages" })
@@ -26,4 +38,8 @@ foreach (var folder in new[] { "Components", "Pages" })
 }
 app.MapRazorPages();
 app.MapGet("/", () => Results.Redirect("/Subgrade/Home"));
+var api = app.MapGroup("/api/subgrade");
+api.MapGet("/subgrade-device", (ISubgradeDeviceAppService service, string deviceNo = null, string name = null) =>
+    service.GetListAsync(deviceNo, name));
+api.MapGet("/subgrade-road", (ISubgradeRoadAppService service, string name = null) => service.GetListAsync(name));
 app.Run();

@@ -7,6 +7,7 @@ public interface ISubgradeRoadAppService
 {
     Task<SubgradeRoadDto> GetAsync(Guid id);
     Task<ListResultDto<SubgradeRoadDto>> GetAllListAsync();
+    Task<ListResultDto<SubgradeRoadDto>> GetListAsync(string name);
     Task<SubgradeRoadDto> CreateAsync(CreateSubgradeRoadDto input);
     Task<SubgradeRoadDto> UpdateAsync(Guid id, UpdateSubgradeRoadDto input);
 }

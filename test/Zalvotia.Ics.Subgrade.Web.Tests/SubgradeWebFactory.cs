@@ -1,5 +1,8 @@
+using System.Net.Http.Json;
+using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Volo.Abp.Application.Dtos;
 
 namespace Zalvotia.Ics.Subgrade.Web.Tests;
 
@@ -15,5 +18,30 @@ public class SubgradeWebFactory(params string[] grantedPermissions) : WebApplica
         {
             builder.UseSetting($"GrantedPermissions:{i}", grantedPermissions.ElementAtOrDefault(i) ?? "");
         }
+    }
+}
+
+/// <summary>
+/// A test on a host of its own.
+/// </summary>
+public abstract class SubgradeWebTest : IDisposable
+{
+    private readonly SubgradeWebFactory _factory = new();
+    protected readonly HttpClient _client;
+
+    protected SubgradeWebTest() => _client = _factory.CreateClient();
+
+    public void Dispose() => _factory.Dispose();
+
+    protected async Task<IReadOnlyList<T>> ListAsync<T>(string url) => (await _client.GetFromJsonAsync<ListResultDto<T>>(url)).Items;
+
+    /// <summary>
+    /// Opens the page as the modal manager does, then posts the fields with the form's antiforgery token.
+    /// </summary>
+    protected async Task<HttpResponseMessage> PostFormAsync(string page, Dictionary<string, string> fields)
+    {
+        var html = await _client.GetStringAsync(page);
+        fields["__RequestVerificationToken"] = Regex.Match(html, "__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)").Groups[1].Value;
+        return await _client.PostAsync(page, new FormUrlEncodedContent(fields));
     }
 }

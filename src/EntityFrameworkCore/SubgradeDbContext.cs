@@ -1,0 +1,10 @@
+using Microsoft.EntityFrameworkCore;
+using Zalvotia.Ics.Subgrade.Infos;
+
+namespace Zalvotia.Ics.Subgrade.EntityFrameworkCore;
+
+public class SubgradeDbContext(DbContextOptions<SubgradeDbContext> options) : DbContext(options)
+{
+    public DbSet<SubgradeDevice> SubgradeDevices => Set<SubgradeDevice>();
+    public DbSet<SubgradeRoad> SubgradeRoads => Set<SubgradeRoad>();
+}

@@ -1,0 +1,8 @@
+using Zalvotia.Ics.Subgrade.Infos.Dtos;
+
+namespace Zalvotia.Ics.Subgrade.Infos;
+
+public class SubgradeRoad : CreateSubgradeRoadDto
+{
+    public Guid Id { get; set; }
+}
