@@ -6,6 +6,8 @@ using Volo.Abp.UI.Navigation;
 using Zalvotia.Ics.Subgrade.EntityFrameworkCore;
 using Zalvotia.Ics.Subgrade.Infos;
 using Zalvotia.Ics.Subgrade.Localization;
+using Zalvotia.Ics.Subgrade.Records;
+using Zalvotia.Ics.Subgrade.Records.Dtos;
 using Zalvotia.Ics.Subgrade.Web;
 using Zalvotia.Ics.Subgrade.Web.Menus;
 
@@ -20,6 +22,7 @@ builder.Services.AddAutoMapper(c => c.AddProfile<SubgradeWebAutoMapperProfile>()
 builder.Services.AddDbContext<SubgradeDbContext>((sp, o) => o.UseSqlite(sp.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
 builder.Services.AddScoped<ISubgradeDeviceAppService, SubgradeDeviceAppService>();
 builder.Services.AddScoped<ISubgradeRoadAppService, SubgradeRoadAppService>();
+builder.Services.AddScoped<ISubgradeRecordDataAppService, SubgradeRecordDataAppService>();
 
 var app = builder.Build();
 using (var scope = app.Services.CreateScope())
@@ -42,4 +45,10 @@ var api = app.MapGroup("/api/subgrade");
 api.MapGet("/subgrade-device", (ISubgradeDeviceAppService service, string deviceNo = null, string name = null) =>
     service.GetListAsync(deviceNo, name));
 api.MapGet("/subgrade-road", (ISubgradeRoadAppService service, string name = null) => service.GetListAsync(name));
+api.MapPost("/subgrade-record-data", async (ISubgradeRecordDataAppService service, CreateSubgradeRecordDataDto input) =>
+    await service.CreateAsync(input) is { } record ? Results.Ok(record) : Results.BadRequest($"Unknown DeviceNo: {input.DeviceNo}"));
+api.MapGet("/subgrade-record-data", (ISubgradeRecordDataAppService service, DateTime recordTime, Guid clientId) =>
+    service.GetListAsync(recordTime, clientId));
+api.MapGet("/subgrade-record-data/count-report", (ISubgradeRecordDataAppService service, DateTime recordTime, Guid clientId) =>
+    service.GetCountReportAsync(recordTime, clientId));
 app.Run();

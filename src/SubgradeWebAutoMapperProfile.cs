@@ -1,6 +1,8 @@
 using AutoMapper;
 using Zalvotia.Ics.Subgrade.Infos;
 using Zalvotia.Ics.Subgrade.Infos.Dtos;
+using Zalvotia.Ics.Subgrade.Records;
+using Zalvotia.Ics.Subgrade.Records.Dtos;
 using Zalvotia.Ics.Subgrade.Web.Pages.Subgrade.Infos.SubgradeDevice.ViewModels;
 using Zalvotia.Ics.Subgrade.Web.Pages.Subgrade.Infos.SubgradeRoad.ViewModels;
 
@@ -21,5 +23,7 @@ public class SubgradeWebAutoMapperProfile : Profile
         CreateMap<SubgradeRoadDto, EditSubgradeRoadViewModel>();
         CreateMap<CreateSubgradeRoadDto, SubgradeRoad>();
         CreateMap<SubgradeRoad, SubgradeRoadDto>();
+
+        CreateMap<SubgradeRecordData, SubgradeRecordDataDto>();
     }
 }

@@ -74,14 +74,17 @@ public class AbpDynamicFormTagHelper(IHtmlGenerator generator) : TagHelper
         var items = property.GetCustomAttribute<SelectItems>()?.ItemsListPropertyName;
         var date = metadata.DataTypeName == nameof(DataType.Date);
         var page = ViewContext.ViewData.Model;
-        attributes["type"] = date ? "date" : metadata.ModelType == typeof(string) ? "text" : "number";
-        attributes["step"] = "any";
         var input = items != null
             ? generator.GenerateSelect(ViewContext, explorer, null, name,
                 (IEnumerable<SelectListItem>)page.GetType().GetProperty(items).GetValue(page), false, attributes)
             : rows != null
                 ? generator.GenerateTextArea(ViewContext, explorer, name, rows.Value, 0, attributes)
-                : generator.GenerateTextBox(ViewContext, explorer, name, explorer.Model, date ? "{0:yyyy-MM-dd}" : null, attributes);
+                : generator.GenerateTextBox(ViewContext, explorer, name, explorer.Model, date ? "{0:yyyy-MM-dd}" : null,
+                    new Dictionary<string, object>(attributes)
+                    {
+                        ["type"] = date ? "date" : metadata.ModelType == typeof(string) ? "text" : "number",
+                        ["step"] = "any"
+                    });
         return new HtmlContentBuilder()
             .AppendHtml("<div class=\"mb-2\">")
             .AppendHtml(generator.GenerateLabel(ViewContext, explorer, name, null, new { @class = "form-label" }))

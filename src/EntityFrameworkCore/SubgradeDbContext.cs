@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Zalvotia.Ics.Subgrade.Infos;
+using Zalvotia.Ics.Subgrade.Records;
 
 namespace Zalvotia.Ics.Subgrade.EntityFrameworkCore;
 
@@ -7,4 +8,5 @@ public class SubgradeDbContext(DbContextOptions<SubgradeDbContext> options) : Db
 {
     public DbSet<SubgradeDevice> SubgradeDevices => Set<SubgradeDevice>();
     public DbSet<SubgradeRoad> SubgradeRoads => Set<SubgradeRoad>();
+    public DbSet<SubgradeRecordData> SubgradeRecordDatas => Set<SubgradeRecordData>();
 }

@@ -7,13 +7,13 @@ using Volo.Abp.Application.Dtos;
 namespace Zalvotia.Ics.Subgrade.Web.Tests;
 
 /// <summary>
-/// The real host on a database file of its own; given permissions replace the seven that appsettings.json grants.
+/// The real host on a database file of its own; given permissions replace the seven of appsettings.json.
 /// </summary>
 public class SubgradeWebFactory(params string[] grantedPermissions) : WebApplicationFactory<Program>
 {
     protected override void ConfigureWebHost(IWebHostBuilder builder)
     {
-        builder.UseSetting("ConnectionStrings:Default", $"Data Source={Path.Combine(Path.GetTempPath(), $"subgrade-{Guid.NewGuid()}.db")}");
+        builder.UseSetting("ConnectionStrings:Default", $"Data Source={Path.GetTempPath()}subgrade-{Guid.NewGuid()}.db");
         for (var i = 0; i < 7 && grantedPermissions.Length > 0; i++)
         {
             builder.UseSetting($"GrantedPermissions:{i}", grantedPermissions.ElementAtOrDefault(i) ?? "");
@@ -21,12 +21,9 @@ public class SubgradeWebFactory(params string[] grantedPermissions) : WebApplica
     }
 }
 
-/// <summary>
-/// A test on a host of its own.
-/// </summary>
 public abstract class SubgradeWebTest : IDisposable
 {
-    private readonly SubgradeWebFactory _factory = new();
+    protected readonly SubgradeWebFactory _factory = new();
     protected readonly HttpClient _client;
 
     protected SubgradeWebTest() => _client = _factory.CreateClient();
@@ -36,12 +33,15 @@ public abstract class SubgradeWebTest : IDisposable
     protected async Task<IReadOnlyList<T>> ListAsync<T>(string url) => (await _client.GetFromJsonAsync<ListResultDto<T>>(url)).Items;
 
     /// <summary>
-    /// Opens the page as the modal manager does, then posts the fields with the form's antiforgery token.
+    /// Opens the page as the modal manager does, then posts the fields with its antiforgery token.
     /// </summary>
     protected async Task<HttpResponseMessage> PostFormAsync(string page, Dictionary<string, string> fields)
     {
         var html = await _client.GetStringAsync(page);
-        fields["__RequestVerificationToken"] = Regex.Match(html, "__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)").Groups[1].Value;
+        fields["__RequestVerificationToken"] = Regex.Match(html, "Token\" type=\"hidden\" value=\"([^\"]+)").Groups[1].Value;
         return await _client.PostAsync(page, new FormUrlEncodedContent(fields));
     }
+
+    protected Task CreateDeviceAsync(string deviceNo, string name = "Roller") =>
+        PostFormAsync("/Subgrade/Infos/SubgradeDevice/CreateModal", new() { ["ViewModel.DeviceNo"] = deviceNo, ["ViewModel.Name"] = name });
 }

@@ -1,4 +1,4 @@
-// The list of an Infos page: its filter, its table (columns from the headers' data-field) and its create and edit modals.
+// A list page: its filter, its table (columns from the headers' data-field) and, where the table has an Edit text, its create and edit modals.
 (function () {
     var form = document.getElementById('filter');
     var table = document.getElementById('list');
@@ -15,16 +15,21 @@
         list.items.forEach(function (item) {
             var row = body.insertRow();
             fields.forEach(function (field) { row.insertCell().textContent = item[field] ?? ''; });
-            var edit = row.insertCell().appendChild(document.createElement('button'));
-            edit.className = 'btn btn-sm btn-secondary';
-            edit.textContent = table.dataset.edit;
-            edit.onclick = function () { editModal.open({ id: item.id }); };
+            if (table.dataset.edit) {
+                var edit = row.insertCell().appendChild(document.createElement('button'));
+                edit.className = 'btn btn-sm btn-secondary';
+                edit.textContent = table.dataset.edit;
+                edit.onclick = function () { editModal.open({ id: item.id }); };
+            }
         });
     }
 
     createModal.onResult(load);
     editModal.onResult(load);
-    document.getElementById('new').onclick = function () { createModal.open(); };
+    var create = document.getElementById('new');
+    if (create) {
+        create.onclick = function () { createModal.open(); };
+    }
     form.oninput = load;
     form.onsubmit = function (e) { e.preventDefault(); };
     load();
