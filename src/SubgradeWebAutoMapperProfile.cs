@@ -1,13 +1,14 @@
 using AutoMapper;
 using Zalvotia.Ics.Subgrade.Infos;
 using Zalvotia.Ics.Subgrade.Infos.Dtos;
-using Zalvotia.Ics.Subgrade.Records;
-using Zalvotia.Ics.Subgrade.Records.Dtos;
 using Zalvotia.Ics.Subgrade.Web.Pages.Subgrade.Infos.SubgradeDevice.ViewModels;
 using Zalvotia.Ics.Subgrade.Web.Pages.Subgrade.Infos.SubgradeRoad.ViewModels;
 
 namespace Zalvotia.Ics.Subgrade.Web;
 
+/// <summary>
+/// An entity is its DTO and an update DTO its create DTO, so they share those maps.
+/// </summary>
 public class SubgradeWebAutoMapperProfile : Profile
 {
     public SubgradeWebAutoMapperProfile()
@@ -16,14 +17,10 @@ public class SubgradeWebAutoMapperProfile : Profile
         CreateMap<EditSubgradeDeviceViewModel, UpdateSubgradeDeviceDto>();
         CreateMap<SubgradeDeviceDto, EditSubgradeDeviceViewModel>();
         CreateMap<CreateSubgradeDeviceDto, SubgradeDevice>();
-        CreateMap<SubgradeDevice, SubgradeDeviceDto>();
 
         CreateMap<CreateSubgradeRoadViewModel, CreateSubgradeRoadDto>();
         CreateMap<EditSubgradeRoadViewModel, UpdateSubgradeRoadDto>();
         CreateMap<SubgradeRoadDto, EditSubgradeRoadViewModel>();
         CreateMap<CreateSubgradeRoadDto, SubgradeRoad>();
-        CreateMap<SubgradeRoad, SubgradeRoadDto>();
-
-        CreateMap<SubgradeRecordData, SubgradeRecordDataDto>();
     }
 }

@@ -1,5 +1,4 @@
-// Stand-in for Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form: the form attributes and the abp-dynamic-form tag helper.
-using System.ComponentModel.DataAnnotations;
+// Stand-in for Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form: form attributes, abp-dynamic-form.
 using System.Reflection;
 using Microsoft.AspNetCore.Html;
 using Microsoft.AspNetCore.Mvc.Rendering;
@@ -8,36 +7,25 @@ using Microsoft.AspNetCore.Razor.TagHelpers;
 
 namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
 
-public enum AbpFormControlSize
-{
-    Default,
-    Small,
-    Large
-}
+public enum AbpFormControlSize { Default, Small }
 
-[AttributeUsage(AttributeTargets.Property)]
 public class TextArea : Attribute
 {
     public int Rows { get; set; }
 }
 
-[AttributeUsage(AttributeTargets.Property)]
 public class FormControlSize(AbpFormControlSize size) : Attribute
 {
-    public AbpFormControlSize Size { get; } = size;
+    public AbpFormControlSize Size => size;
 }
 
-/// <summary>
-/// Names the page model's property that holds the options.
-/// </summary>
-[AttributeUsage(AttributeTargets.Property)]
 public class SelectItems(string itemsListPropertyName) : Attribute
 {
-    public string ItemsListPropertyName { get; } = itemsListPropertyName;
+    public string ItemsListPropertyName => itemsListPropertyName;
 }
 
 /// <summary>
-/// Renders a label and an input for abp-model, or for each of its properties when it is a complex type.
+/// A label and input for abp-model, or for each of its properties.
 /// </summary>
 [HtmlTargetElement("abp-dynamic-form", TagStructure = TagStructure.WithoutEndTag)]
 public class AbpDynamicFormTagHelper(IHtmlGenerator generator) : TagHelper
@@ -69,22 +57,22 @@ public class AbpDynamicFormTagHelper(IHtmlGenerator generator) : TagHelper
         }
         var property = metadata.ContainerType.GetProperty(metadata.PropertyName);
         var small = property.GetCustomAttribute<FormControlSize>()?.Size == AbpFormControlSize.Small;
-        var attributes = new Dictionary<string, object> { ["class"] = small ? "form-control form-control-sm" : "form-control" };
-        var rows = property.GetCustomAttribute<TextArea>()?.Rows;
+        var date = metadata.DataTypeName == "Date";
+        var attributes = new Dictionary<string, object>
+        {
+            ["class"] = small ? "form-control form-control-sm" : "form-control",
+            ["type"] = date ? "date" : metadata.ModelType == typeof(string) ? "text" : "number",
+            ["step"] = "any"
+        };
         var items = property.GetCustomAttribute<SelectItems>()?.ItemsListPropertyName;
-        var date = metadata.DataTypeName == nameof(DataType.Date);
+        var rows = property.GetCustomAttribute<TextArea>()?.Rows;
         var page = ViewContext.ViewData.Model;
         var input = items != null
             ? generator.GenerateSelect(ViewContext, explorer, null, name,
                 (IEnumerable<SelectListItem>)page.GetType().GetProperty(items).GetValue(page), false, attributes)
             : rows != null
                 ? generator.GenerateTextArea(ViewContext, explorer, name, rows.Value, 0, attributes)
-                : generator.GenerateTextBox(ViewContext, explorer, name, explorer.Model, date ? "{0:yyyy-MM-dd}" : null,
-                    new Dictionary<string, object>(attributes)
-                    {
-                        ["type"] = date ? "date" : metadata.ModelType == typeof(string) ? "text" : "number",
-                        ["step"] = "any"
-                    });
+                : generator.GenerateTextBox(ViewContext, explorer, name, explorer.Model, date ? "{0:yyyy-MM-dd}" : null, attributes);
         return new HtmlContentBuilder()
             .AppendHtml("<div class=\"mb-2\">")
             .AppendHtml(generator.GenerateLabel(ViewContext, explorer, name, null, new { @class = "form-label" }))

@@ -1,4 +1,4 @@
-// Stand-in for Volo.Abp.AspNetCore.Mvc.UI.Bundling: a contributor names the files it adds to a page.
+// Stand-in for Volo.Abp.AspNetCore.Mvc.UI.Bundling.
 namespace Volo.Abp.AspNetCore.Mvc.UI.Bundling;
 
 public abstract class BundleContributor

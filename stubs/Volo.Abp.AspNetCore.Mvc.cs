@@ -1,4 +1,4 @@
-// Stand-in for Volo.Abp.AspNetCore.Mvc (ABP's page model and view component bases and its automatic validation).
+// Stand-in for Volo.Abp.AspNetCore.Mvc: page model and view component bases, automatic validation.
 using AutoMapper;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Filters;
@@ -14,7 +14,7 @@ public abstract class AbpPageModel : PageModel
     protected NoContentResult NoContent() => new();
 
     /// <summary>
-    /// ABP validates every handler's input: an invalid model answers 400 with the messages and the handler does not run.
+    /// An invalid input answers 400 with the messages.
     /// </summary>
     public override void OnPageHandlerExecuting(PageHandlerExecutingContext context)
     {
@@ -25,6 +25,4 @@ public abstract class AbpPageModel : PageModel
     }
 }
 
-public abstract class AbpViewComponent : ViewComponent
-{
-}
+public abstract class AbpViewComponent : ViewComponent;

@@ -1,9 +1,7 @@
-// Stand-in for Volo.Abp.Data (extra properties).
+// Stand-in for Volo.Abp.Data: extra properties.
 namespace Volo.Abp.Data;
 
-public class ExtraPropertyDictionary : Dictionary<string, object>
-{
-}
+public class ExtraPropertyDictionary : Dictionary<string, object>;
 
 public interface IHasExtraProperties
 {
@@ -12,10 +10,6 @@ public interface IHasExtraProperties
 
 public static class HasExtraPropertiesExtensions
 {
-    public static T GetProperty<T>(this IHasExtraProperties source, string name, T defaultValue = default)
-    {
-        return source.ExtraProperties.TryGetValue(name, out var value) && value != null
-            ? (T)Convert.ChangeType(value, typeof(T))
-            : defaultValue;
-    }
+    public static T GetProperty<T>(this IHasExtraProperties source, string name, T defaultValue) =>
+        source.ExtraProperties.TryGetValue(name, out var value) ? (T)Convert.ChangeType(value, typeof(T)) : defaultValue;
 }

@@ -1,4 +1,4 @@
-// Stand-in for Volo.Abp.UI.Navigation: menus and their contributors; permissions are granted by configuration, as sign-in is not rebuilt.
+// Stand-in for Volo.Abp.UI.Navigation: menus; sign-in is not rebuilt, configuration grants permissions.
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Localization;
@@ -36,17 +36,4 @@ public class MenuConfigurationContext(ApplicationMenu menu, IServiceProvider ser
 
     public Task<bool> IsGrantedAsync(string name) => Task.FromResult(serviceProvider.GetRequiredService<IConfiguration>()
         .GetSection("GrantedPermissions").Get<string[]>()?.Contains(name) == true);
-}
-
-public class MenuManager(IEnumerable<IMenuContributor> contributors, IServiceProvider serviceProvider)
-{
-    public async Task<ApplicationMenu> GetAsync(string name)
-    {
-        var menu = new ApplicationMenu(name);
-        foreach (var contributor in contributors)
-        {
-            await contributor.ConfigureMenuAsync(new MenuConfigurationContext(menu, serviceProvider));
-        }
-        return menu;
-    }
 }

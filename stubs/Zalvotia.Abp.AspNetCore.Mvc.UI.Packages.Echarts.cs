@@ -1,4 +1,4 @@
-// Stand-in for Zalvotia.Abp.AspNetCore.Mvc.UI.Packages.Echarts: adds echarts from npm.
+// Stand-in for Zalvotia.Abp.AspNetCore.Mvc.UI.Packages.Echarts.
 using Volo.Abp.AspNetCore.Mvc.UI.Bundling;
 
 namespace Zalvotia.Abp.AspNetCore.Mvc.UI.Packages.Echarts;

@@ -1,4 +1,4 @@
-// Stand-in for Zalvotia.Ics.Dashboard.WidgetComponents: a dashboard plug-in's base; Pages/Dashboard.cshtml is the host's part.
+// Stand-in for Zalvotia.Ics.Dashboard.WidgetComponents; Pages/Dashboard.cshtml is the host's part.
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Localization;
@@ -15,7 +15,7 @@ namespace Zalvotia.Ics.Dashboard.WidgetComponents
     public abstract class AbstractDashboardWidgetComponent
     {
         public string DisplayName { get; protected set; }
-        public List<DashboardWidgetComponentParamItemDto> ParamItems { get; protected set; } = [];
+        public List<DashboardWidgetComponentParamItemDto> ParamItems { get; protected set; }
         public abstract Type ViewComponentType { get; }
         public abstract object BuildComponentParamsObject(IHasExtraProperties data);
     }
@@ -25,10 +25,5 @@ namespace Zalvotia.Ics.Dashboard.WidgetComponents
     {
         protected IStringLocalizer<TResource> L { get; } = serviceProvider.GetRequiredService<IStringLocalizer<TResource>>();
         public override Type ViewComponentType => typeof(TViewComponent);
-    }
-
-    public class DashboardWidgetComponentData : IHasExtraProperties
-    {
-        public ExtraPropertyDictionary ExtraProperties { get; } = [];
     }
 }

@@ -1,6 +1,5 @@
 #!/usr/bin/env bash
-# Stand-in for a roller's on-board unit: posts the roller's position to the running app once a second.
-# Usage: stubs/roller.sh http://127.0.0.1:5000 R-01 [count]
+# Stand-in for a roller's on-board unit, posting its position every second: stubs/roller.sh http://127.0.0.1:5000 R-01 [count]
 set -eu
 url=$1 device=$2 count=${3:-30}
 for ((i = 0; i < count; i++)); do

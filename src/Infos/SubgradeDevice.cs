@@ -2,7 +2,4 @@ using Zalvotia.Ics.Subgrade.Infos.Dtos;
 
 namespace Zalvotia.Ics.Subgrade.Infos;
 
-public class SubgradeDevice : CreateSubgradeDeviceDto
-{
-    public Guid Id { get; set; }
-}
+public class SubgradeDevice : SubgradeDeviceDto;

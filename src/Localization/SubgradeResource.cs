@@ -1,5 +1,3 @@
 namespace Zalvotia.Ics.Subgrade.Localization;
 
-public class SubgradeResource
-{
-}
+public class SubgradeResource;

@@ -6,9 +6,10 @@ namespace Zalvotia.Ics.Subgrade.Records;
 public interface ISubgradeRecordDataAppService
 {
     /// <summary>
-    /// Returns null, and stores nothing, when no device has the DeviceNo.
+    /// Null, storing nothing, for an unknown DeviceNo.
     /// </summary>
     Task<SubgradeRecordDataDto> CreateAsync(CreateSubgradeRecordDataDto input);
     Task<ListResultDto<SubgradeRecordDataDto>> GetListAsync(DateTime recordTime, Guid clientId);
     Task<ListResultDto<SubgradeRecordDataCountDto>> GetCountReportAsync(DateTime recordTime, Guid clientId);
+    Task<ListResultDto<SubgradeOnlineDeviceDto>> GetOnlineListAsync();
 }

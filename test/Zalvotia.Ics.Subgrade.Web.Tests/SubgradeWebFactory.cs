@@ -3,11 +3,12 @@ using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Volo.Abp.Application.Dtos;
+using Zalvotia.Ics.Subgrade.Infos.Dtos;
 
 namespace Zalvotia.Ics.Subgrade.Web.Tests;
 
 /// <summary>
-/// The real host on a database file of its own; given permissions replace the seven of appsettings.json.
+/// The host on a database of its own; given permissions replace appsettings.json's.
 /// </summary>
 public class SubgradeWebFactory(params string[] grantedPermissions) : WebApplicationFactory<Program>
 {
@@ -30,10 +31,11 @@ public abstract class SubgradeWebTest : IDisposable
 
     public void Dispose() => _factory.Dispose();
 
-    protected async Task<IReadOnlyList<T>> ListAsync<T>(string url) => (await _client.GetFromJsonAsync<ListResultDto<T>>(url)).Items;
+    protected async Task<IReadOnlyList<T>> ListAsync<T>(string api) =>
+        (await _client.GetFromJsonAsync<ListResultDto<T>>("/api/subgrade/" + api)).Items;
 
     /// <summary>
-    /// Opens the page as the modal manager does, then posts the fields with its antiforgery token.
+    /// Opens the page, then posts the fields with its antiforgery token.
     /// </summary>
     protected async Task<HttpResponseMessage> PostFormAsync(string page, Dictionary<string, string> fields)
     {
@@ -42,6 +44,28 @@ public abstract class SubgradeWebTest : IDisposable
         return await _client.PostAsync(page, new FormUrlEncodedContent(fields));
     }
 
-    protected Task CreateDeviceAsync(string deviceNo, string name = "Roller") =>
-        PostFormAsync("/Subgrade/Infos/SubgradeDevice/CreateModal", new() { ["ViewModel.DeviceNo"] = deviceNo, ["ViewModel.Name"] = name });
+    protected Task<HttpResponseMessage> PostRecordAsync(string deviceNo, DateTime recordTime, double x = 1) =>
+        _client.PostAsJsonAsync("/api/subgrade/subgrade-record-data", new { deviceNo, recordTime, x, y = 2 });
+
+    protected async Task<Guid[]> CreateDevicesAsync(params string[] deviceNos)
+    {
+        foreach (var no in deviceNos)
+        {
+            await PostFormAsync("/Subgrade/Infos/SubgradeDevice/CreateModal", new() { ["ViewModel.DeviceNo"] = no, ["ViewModel.Name"] = no });
+        }
+        return (await ListAsync<SubgradeDeviceDto>("subgrade-device")).Select(d => d.Id).ToArray();
+    }
+
+    /// <summary>
+    /// Roads in reverse order of their OrderNum.
+    /// </summary>
+    protected async Task<IReadOnlyList<SubgradeRoadDto>> CreateRoadsAsync(params string[] names)
+    {
+        foreach (var name in names)
+        {
+            await PostFormAsync("/Subgrade/Infos/SubgradeRoad/CreateModal",
+                new() { ["ViewModel.Name"] = name, ["ViewModel.OrderNum"] = $"{9 - Array.IndexOf(names, name)}", ["ViewModel.PathLeft"] = "0,0 9,0" });
+        }
+        return await ListAsync<SubgradeRoadDto>("subgrade-road");
+    }
 }

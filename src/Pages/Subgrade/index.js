@@ -1,36 +1,31 @@
-// A list page: its filter, its table (columns from the headers' data-field) and, where the table has an Edit text, its create and edit modals.
-(function () {
-    var form = document.getElementById('filter');
-    var table = document.getElementById('list');
-    var fields = Array.from(table.querySelectorAll('th[data-field]'), function (th) { return th.dataset.field; });
-    var page = location.pathname.replace(/\/$/, '');
-    var createModal = new abp.ModalManager(page + '/CreateModal');
-    var editModal = new abp.ModalManager(page + '/EditModal');
+// A list page's table, columns from the headers' data-field; with an Edit text, its modals too.
+(() => {
+    const form = document.getElementById('filter');
+    const table = document.getElementById('list');
+    const page = location.pathname.replace(/\/$/, '');
+    const createModal = new abp.ModalManager(page + '/CreateModal');
+    const editModal = new abp.ModalManager(page + '/EditModal');
 
-    async function load() {
-        var filter = Array.from(new FormData(form), function (pair) { return [pair[0].split('.').pop(), pair[1]]; });
-        var list = await (await fetch(table.dataset.api + '?' + new URLSearchParams(filter))).json();
-        var body = table.tBodies[0];
-        body.innerHTML = '';
-        list.items.forEach(function (item) {
-            var row = body.insertRow();
-            fields.forEach(function (field) { row.insertCell().textContent = item[field] ?? ''; });
+    const load = async () => {
+        const filter = Array.from(new FormData(form), ([name, value]) => [name.split('.').pop(), value]);
+        const list = await (await fetch(table.dataset.api + '?' + new URLSearchParams(filter))).json();
+        table.tBodies[0].replaceChildren(...list.items.map(item => {
+            const row = document.createElement('tr');
+            table.querySelectorAll('th[data-field]').forEach(th => row.insertCell().textContent = item[th.dataset.field]);
             if (table.dataset.edit) {
-                var edit = row.insertCell().appendChild(document.createElement('button'));
+                const edit = row.insertCell().appendChild(document.createElement('button'));
                 edit.className = 'btn btn-sm btn-secondary';
                 edit.textContent = table.dataset.edit;
-                edit.onclick = function () { editModal.open({ id: item.id }); };
+                edit.onclick = () => editModal.open({ id: item.id });
             }
-        });
-    }
+            return row;
+        }));
+    };
 
     createModal.onResult(load);
     editModal.onResult(load);
-    var create = document.getElementById('new');
-    if (create) {
-        create.onclick = function () { createModal.open(); };
-    }
     form.oninput = load;
-    form.onsubmit = function (e) { e.preventDefault(); };
+    form.onsubmit = e => e.preventDefault();
+    document.getElementById('new')?.addEventListener('click', () => createModal.open());
     load();
 })();

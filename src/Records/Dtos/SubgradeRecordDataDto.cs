@@ -1,3 +1,5 @@
+using Zalvotia.Ics.Subgrade.Infos.Dtos;
+
 namespace Zalvotia.Ics.Subgrade.Records.Dtos;
 
 public class SubgradeRecordDataDto
@@ -9,9 +11,11 @@ public class SubgradeRecordDataDto
     public double Y { get; set; }
 }
 
-/// <summary>
-/// A position as a roller posts it.
-/// </summary>
 public record CreateSubgradeRecordDataDto(string DeviceNo, DateTime RecordTime, double X, double Y);
 
 public record SubgradeRecordDataCountDto(int Hour, int Count);
+
+/// <summary>
+/// A device with its latest record.
+/// </summary>
+public record SubgradeOnlineDeviceDto(SubgradeDeviceDto Device, DateTime RecordTime, double X, double Y);
