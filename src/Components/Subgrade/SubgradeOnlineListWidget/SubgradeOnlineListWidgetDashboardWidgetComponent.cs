@@ -20,7 +20,7 @@ public class SubgradeOnlineListWidgetDashboardWidgetComponent : AbstractDashboar
     {
         DisplayName = L["SubgradeOnlineListWidgetDashboardWidgetComponent"];
         ParamItems = [
-            new DashboardWidgetComponentParamItemDto("height","18rem"),
+            new DashboardWidgetComponentParamItemDto("height",SubgradeOnlineListWidgetViewComponent.DefaultHeight),
                     ];
     }
 
@@ -32,7 +32,7 @@ public class SubgradeOnlineListWidgetDashboardWidgetComponent : AbstractDashboar
     {
 
         // The key and default here must match the declared ParamItems entry.
-        var height = data.GetProperty<string>("height", "18rem");
+        var height = data.GetProperty<string>("height", SubgradeOnlineListWidgetViewComponent.DefaultHeight);
         return new { height };
 
 
